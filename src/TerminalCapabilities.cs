@@ -13,15 +13,12 @@ public interface IJob
 /// <summary>
 /// Reasons may include
 /// <list type="bullet">
-/// <item>Capability (when the card terminal doesn't support the job's needed capability)</item>
+/// <item>CapabilityUnsupported (when the card terminal doesn't support the job's needed capability)</item>
 /// <item>HandlingError (when the job fails to be processed by the card terminal)</item>
 /// </list>
 /// </summary>
 public enum RejectionReason
 {
-    /// <summary>
-    /// The summary above calls this Capability; the member name is CapabilityUnsupported.
-    /// </summary>
     CapabilityUnsupported,
     HandlingError
 }
